@@ -1,0 +1,132 @@
+using UnityEngine;
+
+public class Mover_oben : MonoBehaviour
+{
+    Vector3 미묘한흔들림00;
+    Vector3 미묘한흔들림01;
+    Vector3 미묘한흔들림02;
+    Vector3 미묘한흔들림03;
+    Vector3 미묘한흔들림04;
+    Vector3 미묘한흔들림05;
+    Vector3 미묘한흔들림06;
+    Vector3 미묘한흔들림07;
+
+    Vector3 미묘한흔들림08;
+    Vector3 미묘한흔들림09;
+    Vector3 미묘한흔들림10;
+    Vector3 미묘한흔들림11;
+    Vector3 미묘한흔들림12;
+    Vector3 미묘한흔들림13;
+    Vector3 미묘한흔들림14;
+    Vector3 미묘한흔들림15;
+
+    int 흔들림시작;
+
+    // Use this for initialization
+    void Start()
+    {
+        미묘한흔들림00 = new Vector3(0, 0.01f, -0.03f);
+        미묘한흔들림01 = new Vector3(0, 0.01f, -0.03f);
+        미묘한흔들림02 = new Vector3(0, 0.02f, -0.05f);
+        미묘한흔들림03 = new Vector3(0, 0.02f, -0.05f);
+        미묘한흔들림04 = new Vector3(0, 0.03f, -0.07f);
+        미묘한흔들림05 = new Vector3(0, 0.03f, -0.07f);
+        미묘한흔들림06 = new Vector3(0, 0.02f, -0.05f);
+        미묘한흔들림07 = new Vector3(0, 0.02f, -0.05f);
+
+        미묘한흔들림08 = new Vector3(0, -0.02f, 0.05f);
+        미묘한흔들림09 = new Vector3(0, -0.02f, 0.05f);
+        미묘한흔들림10 = new Vector3(0, -0.03f, 0.07f);
+        미묘한흔들림11 = new Vector3(0, -0.03f, 0.07f);
+        미묘한흔들림12 = new Vector3(0, -0.02f, 0.05f);
+        미묘한흔들림13 = new Vector3(0, -0.02f, 0.05f);
+        미묘한흔들림14 = new Vector3(0, -0.01f, 0.03f);
+        미묘한흔들림15 = new Vector3(0, -0.01f, 0.03f);
+
+        흔들림시작 = 0;
+    }
+
+    private void FixedUpdate()
+    {
+        if (흔들림시작 == 0)
+        {
+            transform.position = transform.position + 미묘한흔들림00;
+            흔들림시작 = 1;
+        }
+        else if (흔들림시작 == 1)
+        {
+            transform.position = transform.position + 미묘한흔들림01;
+            흔들림시작 = 2;
+        }
+        else if (흔들림시작 == 2)
+        {
+            transform.position = transform.position + 미묘한흔들림02;
+            흔들림시작 = 3;
+        }
+        else if (흔들림시작 == 3)
+        {
+            transform.position = transform.position + 미묘한흔들림03;
+            흔들림시작 = 4;
+        }
+        else if (흔들림시작 == 4)
+        {
+            transform.position = transform.position + 미묘한흔들림04;
+            흔들림시작 = 5;
+        }
+        else if (흔들림시작 == 5)
+        {
+            transform.position = transform.position + 미묘한흔들림05;
+            흔들림시작 = 6;
+        }
+        else if (흔들림시작 == 6)
+        {
+            transform.position = transform.position + 미묘한흔들림06;
+            흔들림시작 = 7;
+        }
+        else if (흔들림시작 == 7)
+        {
+            transform.position = transform.position + 미묘한흔들림07;
+            흔들림시작 = 8;
+        }
+        else if (흔들림시작 == 8)
+        {
+            transform.position = transform.position + 미묘한흔들림08;
+            흔들림시작 = 9;
+        }
+        else if (흔들림시작 == 9)
+        {
+            transform.position = transform.position + 미묘한흔들림09;
+            흔들림시작 = 10;
+        }
+        else if (흔들림시작 == 10)
+        {
+            transform.position = transform.position + 미묘한흔들림10;
+            흔들림시작 = 11;
+        }
+        else if (흔들림시작 == 11)
+        {
+            transform.position = transform.position + 미묘한흔들림11;
+            흔들림시작 = 12;
+        }
+        else if (흔들림시작 == 12)
+        {
+            transform.position = transform.position + 미묘한흔들림12;
+            흔들림시작 = 13;
+        }
+        else if (흔들림시작 == 13)
+        {
+            transform.position = transform.position + 미묘한흔들림13;
+            흔들림시작 = 14;
+        }
+        else if (흔들림시작 == 14)
+        {
+            transform.position = transform.position + 미묘한흔들림14;
+            흔들림시작 = 15;
+        }
+        else if (흔들림시작 == 15)
+        {
+            transform.position = transform.position + 미묘한흔들림15;
+            흔들림시작 = 0;
+        }
+    }
+}

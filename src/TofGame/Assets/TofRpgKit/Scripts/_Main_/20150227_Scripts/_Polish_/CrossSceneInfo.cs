@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public static class CrossSceneInfo
+{
+	public static string Library { get; set; }
+}
