@@ -4,9 +4,6 @@ namespace 변환
 	using System.Collections.Generic;
 	using UnityEngine;
 	using UnityEngine.UI;
-	using 초기화;
-	using 화면조정;
-	using 로그;
 
 	/// <summary>
 	/// 문자열 확장 메서드 모음

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using 변환;
-using 바이너리;
-using 파일서치;
 using UnityEngine.SceneManagement;
 using System;
 using 검색_진화하는;

@@ -1,6 +1,0 @@
-using UnityEngine;
-
-public static class CrossSceneInfo
-{
-	public static string Library { get; set; }
-}
