@@ -27,9 +27,10 @@ static class 도우미
         return 폴더;
     }
 
-    // Title 에서 시작한 호스트
+    // Title 에서 시작한 호스트 (책 목록 사이트는 꺼진 채로)
     public static 씬호스트 호스트(string 폴더 = null)
     {
+        책목록서버.꺼진사이트();
         씬호스트 호스트 = new 씬호스트(폴더 ?? 플레이어폴더());
         호스트.씬불러오기("Title");
         return 호스트;
