@@ -875,6 +875,7 @@ public class TextBookSceneManager : MonoBehaviour
         string s0 = string.Empty;
         string s1 = string.Empty;
         변환.문자열.파일내용과_예상문제_분리(st, ref s0, ref s1);
+        _본문Text.text = 변환.문자열.문법문제표지제거(변환.문자열.T태그내용(s0));
     }
 
     public void 프로그램종료()

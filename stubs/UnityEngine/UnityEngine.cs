@@ -157,7 +157,13 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###})", x, y, z);
+            return "(" + 수(x) + ", " + 수(y) + ", " + 수(z) + ")";
+        }
+
+        // 소수 셋째 자리까지, -0 은 0 으로
+        static string 수(float 값)
+        {
+            return (Math.Round(값, 3) + 0.0).ToString("0.###", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 
