@@ -125,13 +125,4 @@ public class 단어시험Tests
 
         Assert.Equal("Menu", 호스트.현재씬);
     }
-
-    [Fact]
-    public void Exit는_끝낸다()
-    {
-        string 출력 = 도우미.자식호스트(도우미.플레이어폴더(), "scene WordTest", "press Exit", "show");
-
-        Assert.Contains("씬: WordTest", 출력);
-        Assert.DoesNotContain("야바위원", 출력);
-    }
 }

@@ -77,13 +77,4 @@ public class 메뉴Tests
         Assert.Equal(서재, CrossSceneInfo.Library);
         Assert.Equal("library", 호스트.현재씬);
     }
-
-    [Fact]
-    public void Exit는_끝낸다()
-    {
-        string 출력 = 도우미.자식호스트(도우미.플레이어폴더(), "press 잠깐만머물기", "press Exit", "show");
-
-        Assert.Contains("씬: Menu", 출력);
-        Assert.DoesNotContain("MovablePanel", 출력);
-    }
 }

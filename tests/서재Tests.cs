@@ -103,13 +103,4 @@ public class 서재Tests
         호스트.명령("click Back");
         Assert.Equal("library", 호스트.현재씬);
     }
-
-    [Fact]
-    public void 교재의_프로그램종료는_끝낸다()
-    {
-        string 출력 = 도우미.자식호스트(도우미.플레이어폴더(), "scene TextBook", "press 프로그램종료", "show");
-
-        Assert.Contains("씬: TextBook", 출력);
-        Assert.DoesNotContain("본문Text", 출력);
-    }
 }

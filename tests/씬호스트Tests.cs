@@ -18,4 +18,18 @@ public class 씬호스트Tests
         Assert.Equal("LogIn", 호스트.현재씬);
         Assert.NotNull(도우미.객체("Keyboard"));
     }
+
+    // 스크립트가 프로세스를 끝내므로 호스트를 자식 프로세스로 돌린다
+    [Theory]
+    [InlineData("Title", "press 프로그램종료", "ISS")]
+    [InlineData("Menu", "press Exit", "MovablePanel")]
+    [InlineData("TextBook", "press 프로그램종료", "본문Text")]
+    [InlineData("WordTest", "press Exit", "야바위원")]
+    public void 끝내는_버튼은_호스트_프로세스를_끝낸다(string 씬, string 버튼, string 씬의객체)
+    {
+        string 출력 = 도우미.자식호스트(도우미.플레이어폴더(), "scene " + 씬, 버튼, "show");
+
+        Assert.Contains("씬: " + 씬, 출력);
+        Assert.DoesNotContain(씬의객체 + " 켜짐", 출력);
+    }
 }

@@ -214,13 +214,4 @@ public class 크루Tests
         Assert.Equal("Title", 호스트.현재씬);
         Assert.False(호스트.끝남);
     }
-
-    [Fact]
-    public void Title_프로그램종료는_끝낸다()
-    {
-        string 출력 = 도우미.자식호스트(도우미.플레이어폴더(), "press 프로그램종료", "show");
-
-        Assert.Contains("씬: Title", 출력);
-        Assert.DoesNotContain("ISS 켜짐", 출력);
-    }
 }
