@@ -129,33 +129,33 @@ public partial class 씬호스트
                 SceneManager.requestedScene = null;
             }
 
-            메시지보내기("Start", 스크립트 => _시작한스크립트들.Add(스크립트));
-            메시지보내기("FixedUpdate", null);
+            메시지보내기("Start");
+            메시지보내기("FixedUpdate");
             foreach (GameObject 객체 in GameObject.all.ToArray())
             {
                 Rigidbody 강체 = 객체.GetComponent<Rigidbody>();
                 if (객체.activeSelf && 강체 != null) 객체.transform.position += 강체.velocity * Time.deltaTime;
             }
-            메시지보내기("Update", null);
-            if (Event.current != null) 메시지보내기("OnGUI", null);
+            메시지보내기("Update");
+            if (Event.current != null) 메시지보내기("OnGUI");
 
             끝남 = 끝남 || Application.quitRequested;
         }
         while (SceneManager.requestedScene != null && !끝남);
     }
 
-    // Start 는 아직 시작하지 않은 스크립트에만 (시작표시가 있을 때)
-    void 메시지보내기(string 메시지, Action<MonoBehaviour> 시작표시)
+    // Start 는 아직 시작하지 않은 스크립트에만, 나머지는 시작한 스크립트에만
+    void 메시지보내기(string 메시지)
     {
+        bool 시작 = 메시지 == "Start";
         foreach (GameObject 객체 in GameObject.all.ToArray())
         {
             foreach (MonoBehaviour 스크립트 in 객체.GetComponents<MonoBehaviour>())
             {
                 if (!객체.activeSelf || 끝남) continue;
-                bool 시작했나 = _시작한스크립트들.Contains(스크립트);
-                if (시작표시 != null ? 시작했나 : !시작했나) continue;
+                if (_시작한스크립트들.Contains(스크립트) == 시작) continue;
 
-                시작표시?.Invoke(스크립트);
+                if (시작) _시작한스크립트들.Add(스크립트);
                 MethodInfo 메서드 = 스크립트.GetType().GetMethod(메시지, 스크립트메서드, Type.EmptyTypes);
                 if (메서드 != null) 부르기(스크립트, 메서드, null);
             }
