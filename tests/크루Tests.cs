@@ -121,6 +121,10 @@ public class 크루Tests
     [InlineData("ㅁ의", "A", "D", "M", "L")]          // 초성이 바뀌면 앞의 것은 남는다
     [InlineData("ㄱ", "R", "K", "Backspace")]         // 지우기: 모음을 떼어낸다
     [InlineData("", "R", "Backspace")]                // 지우기: 초성을 지운다
+    [InlineData("가", "R", "K", "S", "Backspace")]    // 지우기: 받침을 떼어낸다
+    [InlineData("가나", "R", "K", "S", "K")]          // 받침이 뒤의 모음에 넘어간다
+    [InlineData("한글", "G", "K", "S", "R", "M", "F")] // 받침 뒤의 자음은 새 글자
+    [InlineData("가ㄸ", "R", "K", "shift E")]         // 받침이 될 수 없는 자음
     public void LogIn_자판이_키를_한글로_쓴다(string 결과, params string[] 키들)
     {
         씬호스트 호스트 = 도우미.호스트();
@@ -150,22 +154,24 @@ public class 크루Tests
     public void LogIn_등록된_ID는_Menu로_가고_모르는_ID는_이미지를_보인다()
     {
         string 폴더 = 도우미.플레이어폴더();
-        File.WriteAllText(Path.Combine(폴더, "가.nf"), string.Empty);
+        File.WriteAllText(Path.Combine(폴더, "가나.nf"), string.Empty);
         씬호스트 호스트 = 도우미.호스트(폴더);
         호스트.명령("press LogIn");
 
         호스트.명령("key R");
+        호스트.명령("key K");
         호스트.명령("press 프로그램시작");
         Assert.True(도우미.객체("등록되지않은사용자이미지").activeSelf);
         호스트.명령("press 인풋화면업데이트");
         Assert.False(도우미.객체("등록되지않은사용자이미지").activeSelf);
 
+        호스트.명령("key S");
         호스트.명령("key K");
         호스트.명령("press 프로그램시작");
         Assert.Equal("Menu", 호스트.현재씬);
 
         도우미.호스트(폴더);
-        Assert.Equal("최근에 접속한 사용자 - 가", 도우미.글("최근에접속한사용자"));
+        Assert.Equal("최근에 접속한 사용자 - 가나", 도우미.글("최근에접속한사용자"));
     }
 
     [Theory]

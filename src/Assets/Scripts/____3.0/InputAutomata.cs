@@ -158,6 +158,12 @@ public class InputAutomata : MonoBehaviour
                 _현재임시중성 = String.Empty;
                 임시문자열 += _현재임시초성;
             }
+            else if (_현재임시초성 != String.Empty && _현재임시중성 != String.Empty && _현재임시종성 != String.Empty && 임시문자열 != String.Empty)
+            {
+                임시문자열 = 임시문자열.Substring(0, 임시문자열.Length - 1);
+                _현재임시종성 = String.Empty;
+                임시문자열 += 자소합치기(_현재임시초성, _현재임시중성, " ");
+            }
         }
         #endregion
 
@@ -226,11 +232,33 @@ public class InputAutomata : MonoBehaviour
         #endregion
 
         #region 종성입력시
+        else if (_현재임시초성 != String.Empty && _현재임시중성 != String.Empty && _현재임시종성 == String.Empty && (입력값 == "ㅃ" || 입력값 == "ㄸ" || 입력값 == "ㅉ"))
+        {
+            _현재임시초성 = 입력값;
+            _현재임시중성 = String.Empty;
+            임시문자열 += 입력값;
+        }
         else if (_현재임시초성 != String.Empty && _현재임시중성 != String.Empty && _현재임시종성 == String.Empty && 입력상태 == "자음")
         {
             _현재임시종성 = 입력값;
             임시문자열 = 임시문자열.Substring(0, 임시문자열.Length - 1);
             임시문자열 += 자소합치기(_현재임시초성, _현재임시중성, _현재임시종성);
+        }
+        else if (_현재임시초성 != String.Empty && _현재임시중성 != String.Empty && _현재임시종성 != String.Empty && 입력상태 == "모음")
+        {
+            임시문자열 = 임시문자열.Substring(0, 임시문자열.Length - 1);
+            임시문자열 += 자소합치기(_현재임시초성, _현재임시중성, " ");
+            _현재임시초성 = _현재임시종성;
+            _현재임시중성 = 입력값;
+            _현재임시종성 = String.Empty;
+            임시문자열 += 자소합치기(_현재임시초성, _현재임시중성, " ");
+        }
+        else if (_현재임시초성 != String.Empty && _현재임시중성 != String.Empty && _현재임시종성 != String.Empty && 입력상태 == "자음")
+        {
+            임시문자열 += 입력값;
+            _현재임시초성 = 입력값;
+            _현재임시중성 = String.Empty;
+            _현재임시종성 = String.Empty;
         }
         #endregion
 
