@@ -92,6 +92,9 @@ public class 단어시험Tests
         답하기(호스트, "a. 행복한", true);
 
         Assert.Equal("7 gold", 도우미.글("골드"));
+        Assert.Equal("가 님! 확인이 끝났습니다.", 도우미.글("문제"));
+        Assert.False(도우미.객체("야바위원").activeSelf);
+        Assert.False(도우미.객체("야바위사각").activeSelf);
         Assert.Equal(new[] { "<gold>7</gold>", "<bonus>4</bonus>", "메모", "<word>", "1)apple(1520)", "@2)run(1210)", "3)happy(980)", "</word>" }, nf(폴더));
     }
 

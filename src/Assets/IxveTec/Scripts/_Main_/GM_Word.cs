@@ -326,6 +326,11 @@ public class GM_WordTest : MonoBehaviour
 							return;
 						}
 					}
+
+					// 문제풀이 완료
+					_문제.text = PlayerPrefs.GetString("최근사용자") + " 님! 확인이 끝났습니다.";
+					_야바위원_오브젝트.SetActive(false);
+					_야바위사각_오브젝트.SetActive(false);
 				}
 				else
 				{
