@@ -64,6 +64,7 @@ public class 크루Tests
     [InlineData("고", "ㄱ입력 ㅗ입력 ㅏ입력 지우기입력")]               // 지우기: ㅘ는 ㅗ로
     [InlineData("ㄱ", "ㄱ입력 ㅏ입력 지우기입력")]                      // 지우기: 모음을 떼어낸다
     [InlineData("", "ㄱ입력 ㅏ입력 ㄴ입력 ㄴ입력 지우기입력 지우기입력")]  // 지우기: 초성을 지우고, 다음은 글자째
+    [InlineData("ㅏ가ㅓ1ㅣ", "ㅏ입력 ㄱ입력 ㅏ입력 ㅓ입력 N1입력 ㅣ입력")]  // 초성 없는 모음, 겹모음이 될 수 없는 모음
     public void NewCrew_한글_오토마타(string 결과, string 버튼들)
     {
         씬호스트 호스트 = NewCrew();
@@ -95,6 +96,9 @@ public class 크루Tests
         Assert.Equal("비밀번호가 서로 다릅니다.", 도우미.글("자막"));
 
         누르기(호스트, "PW확인창클릭됨", "N2입력", "사용자아이디만들고프로그램시작하기");
+        Assert.Equal("비밀번호가 서로 다릅니다.", 도우미.글("자막"));                // 별표 수가 같아도
+
+        누르기(호스트, "지우기입력", "N1입력", "사용자아이디만들고프로그램시작하기");
         Assert.Equal("이미 등록된 ID입니다..", 도우미.글("자막"));
         Assert.False(호스트.끝남);
     }
@@ -104,14 +108,22 @@ public class 크루Tests
     {
         string 폴더 = 도우미.플레이어폴더();
 
-        string 출력 = 도우미.자식호스트(폴더, "press NewCrew", "press ㄴ입력", "press ㅏ입력", "press PW창클릭됨", "press N1입력",
-            "press PW확인창클릭됨", "press N1입력", "press 사용자아이디만들고프로그램시작하기", "show");
+        string 출력 = 도우미.자식호스트(폴더, "press NewCrew", "press ㄴ입력", "press ㅏ입력", "press PW창클릭됨", "press 한영입력", "press ㄱ입력",
+            "press N1입력", "press PW확인창클릭됨", "press ㄱ입력", "press N1입력", "press 사용자아이디만들고프로그램시작하기", "show");
 
         Assert.Contains("새로운_미래.exe: " + Path.Combine(폴더, "나.nf"), 출력);
         Assert.DoesNotContain("BackToMainMenu 켜짐", 출력);
-        Assert.Equal(string.Empty, File.ReadAllText(Path.Combine(폴더, "나.nf")));
-        도우미.호스트(폴더);
+        Assert.Matches("^<password>[0-9A-F]{64}</password>$", File.ReadAllText(Path.Combine(폴더, "나.nf")));
+        씬호스트 호스트 = 도우미.호스트(폴더);
         Assert.Equal("최근에 접속한 사용자 - 나", 도우미.글("최근에접속한사용자"));
+
+        // 영문 자판의 비밀번호 R1 은 로그인 자판의 같은 키로 맞는다
+        호스트.명령("press LogIn");
+        foreach (string 키 in new[] { "S", "K" }) 호스트.명령("key " + 키);
+        호스트.명령("set 포커스위치 PASSWORD입력버튼");
+        foreach (string 키 in new[] { "R", "Alpha1" }) 호스트.명령("key " + 키);
+        호스트.명령("press 프로그램시작");
+        Assert.Equal("Menu", 호스트.현재씬);
     }
 
     [Theory]
@@ -125,6 +137,8 @@ public class 크루Tests
     [InlineData("가나", "R", "K", "S", "K")]          // 받침이 뒤의 모음에 넘어간다
     [InlineData("한글", "G", "K", "S", "R", "M", "F")] // 받침 뒤의 자음은 새 글자
     [InlineData("가ㄸ", "R", "K", "shift E")]         // 받침이 될 수 없는 자음
+    [InlineData("왜예", "D", "H", "O", "D", "shift P")] // O, P 자리의 모음
+    [InlineData("ㅏ가ㅓ1ㅏ", "K", "R", "K", "J", "Alpha1", "K")] // 초성 없는 모음, 겹모음이 될 수 없는 모음, 숫자
     public void LogIn_자판이_키를_한글로_쓴다(string 결과, params string[] 키들)
     {
         씬호스트 호스트 = 도우미.호스트();
@@ -141,20 +155,23 @@ public class 크루Tests
     {
         씬호스트 호스트 = 도우미.호스트();
         호스트.명령("press LogIn");
+        호스트.명령("key R");
+        호스트.명령("key K");
 
         호스트.명령("set 포커스위치 PASSWORD입력버튼");
         호스트.명령("key G");
         호스트.명령("key K");
 
         Assert.Equal("하", 도우미.글("PASSWORD"));
-        Assert.Equal(string.Empty, 도우미.글("ID"));
+        Assert.Equal("가", 도우미.글("ID"));
     }
 
     [Fact]
-    public void LogIn_등록된_ID는_Menu로_가고_모르는_ID는_이미지를_보인다()
+    public void LogIn_등록된_ID와_비밀번호는_Menu로_가고_아니면_이미지를_보인다()
     {
         string 폴더 = 도우미.플레이어폴더();
-        File.WriteAllText(Path.Combine(폴더, "가나.nf"), string.Empty);
+        도우미.자식호스트(폴더, "press NewCrew", "press ㄱ입력", "press ㅏ입력", "press ㄴ입력", "press ㅏ입력", "press PW창클릭됨", "press ㄱ입력", "press ㅗ입력",
+            "press ㅏ입력", "press N1입력", "press PW확인창클릭됨", "press ㄱ입력", "press ㅗ입력", "press ㅏ입력", "press N1입력", "press 사용자아이디만들고프로그램시작하기");
         씬호스트 호스트 = 도우미.호스트(폴더);
         호스트.명령("press LogIn");
 
@@ -167,6 +184,17 @@ public class 크루Tests
 
         호스트.명령("key S");
         호스트.명령("key K");
+        호스트.명령("press 프로그램시작");
+        Assert.True(도우미.객체("등록되지않은사용자이미지").activeSelf);     // 비밀번호 없이
+
+        호스트.명령("set 포커스위치 PASSWORD입력버튼");
+        foreach (string 키 in new[] { "R", "H", "K", "Alpha2" }) 호스트.명령("key " + 키);
+        호스트.명령("press 인풋화면업데이트");
+        호스트.명령("press 프로그램시작");
+        Assert.True(도우미.객체("등록되지않은사용자이미지").activeSelf);     // 틀린 비밀번호
+
+        호스트.명령("key Backspace");
+        호스트.명령("key Alpha1");
         호스트.명령("press 프로그램시작");
         Assert.Equal("Menu", 호스트.현재씬);
 
@@ -205,10 +233,7 @@ public class 크루Tests
         string 폴더 = 도우미.플레이어폴더();
         File.WriteAllText(Path.Combine(폴더, "가.nf"), string.Empty);
         씬호스트 호스트 = 도우미.호스트(폴더);
-        호스트.명령("press LogIn");
-        호스트.명령("key R");
-        호스트.명령("key K");
-        호스트.명령("press 프로그램시작");
+        PlayerPrefs.SetString("최근사용자", "가");
 
         string 출력 = 도우미.자식호스트(폴더, "press 최근에접속한사용자", "show");
         Assert.Contains("새로운_미래.exe: " + Path.Combine(폴더, "가.nf"), 출력);

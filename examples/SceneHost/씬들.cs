@@ -68,7 +68,7 @@ public partial class 씬호스트
         GM_Main 관리자 = 붙이기<GM_Main>("GM");
         InputAutomata 키보드 = 붙이기<InputAutomata>("Keyboard");
         관리자._ID입력Text = 키보드._ID_Text = 글("ID");
-        키보드._PASSWORD_Text = 글("PASSWORD");
+        관리자._PW입력text = 키보드._PASSWORD_Text = 글("PASSWORD");
         키보드._포커스위치 = 글("포커스위치", "ID입력버튼");
         객체("등록되지않은사용자이미지");
         Text 자막 = 글("자막");

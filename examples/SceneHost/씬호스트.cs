@@ -74,8 +74,11 @@ public partial class 씬호스트
             case "key":
                 bool 시프트 = 낱말[1] == "shift";
                 string 키 = 시프트 ? 낱말[2] : 낱말[1];
-                Event.current = new Event { isKey = true, shift = 시프트, keyCode = (KeyCode)Enum.Parse(typeof(KeyCode), 키) };
+                Event.current = new Event { type = EventType.KeyDown, isKey = true, shift = 시프트, keyCode = (KeyCode)Enum.Parse(typeof(KeyCode), 키) };
                 프레임();
+                // 키를 떼면 유니티처럼 같은 키의 KeyUp 이 OnGUI 에 한 번 더 온다
+                Event.current.type = EventType.KeyUp;
+                메시지보내기("OnGUI");
                 Event.current = null;
                 return;
             case "set":

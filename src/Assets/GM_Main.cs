@@ -95,7 +95,7 @@ public class GM_Main : MonoBehaviour
         UnityEngine.Debug.Log(_ID입력Text.text);
 
         string 경로 = UnityEngine.Application.dataPath.Substring(0, UnityEngine.Application.dataPath.LastIndexOf("/")) + "/" + _ID입력Text.text + ".nf";
-        if (File.Exists(경로))
+        if (File.Exists(경로) && File.ReadAllText(경로).Contains("<password>" + 비밀번호해시(_ID입력Text.text, _PW입력text.text) + "</password>"))
         {
             UnityEngine.PlayerPrefs.SetString("최근사용자", _ID입력Text.text);
             StartCoroutine(LoadMenu());
@@ -119,12 +119,13 @@ public class GM_Main : MonoBehaviour
             return;
         }
         string 경로 = UnityEngine.Application.dataPath.Substring(0, UnityEngine.Application.dataPath.LastIndexOf("/")) + "/" + _ID입력Text.text + ".nf";
+        KeyboardManager 키보드 = GameObject.Find("Keyboard").GetComponent<KeyboardManager>();
         if (_ID입력Text.text == "ID")
         {
             _자막텍스트.text = "ID를 입력하지 않았습니다.";
             return;
         }
-        if (_PW입력text.text != _PW확인입력text.text)
+        if (_PW입력text.text != _PW확인입력text.text || 키보드._진짜비밀번호텍스트 != 키보드._진짜확인용비밀번호텍스트)
         {
             if(_PW입력text.text != "비밀번호" || _PW확인입력text.text != "비밀번호 확인")
             {
@@ -143,8 +144,8 @@ public class GM_Main : MonoBehaviour
             return;
         }
 
-        // 텍스트로 파일 생성
-        변환.문자열.Ansi파일로(string.Empty, 경로);
+        // 텍스트로 파일 생성 (비밀번호는 해시로만 남긴다)
+        변환.문자열.Ansi파일로("<password>" + 비밀번호해시(_ID입력Text.text, 키보드._진짜비밀번호텍스트) + "</password>", 경로);
 
         // 마지막으로 로그인 폼에서 사용한 유저 이름 저장해두기
         UnityEngine.PlayerPrefs.SetString("최근사용자", _ID입력Text.text);
@@ -152,6 +153,37 @@ public class GM_Main : MonoBehaviour
         // 구축한 사용자 문서로 바로 넘어가도록
         Process.Start(UnityEngine.Application.dataPath.Substring(0, UnityEngine.Application.dataPath.LastIndexOf("/")) + "/새로운_미래.exe", $"\"{경로}\"");
         Process.GetCurrentProcess().Kill();
+    }
+
+    // 비밀번호: 가상 키보드(NewCrew)는 누른 자모를 그대로 쌓고 로그인 자판은 글자로 조합하니,
+    // 둘 다 누른 자판의 자모로 풀어서(영문은 같은 자판의 자모로) ID 와 함께 해시한다
+    static string _초성테이블 = "ㄱㄲㄴㄷㄸㄹㅁㅂㅃㅅㅆㅇㅈㅉㅊㅋㅌㅍㅎ";
+    static string[] _중성자판들 = { "ㅏ", "ㅐ", "ㅑ", "ㅒ", "ㅓ", "ㅔ", "ㅕ", "ㅖ", "ㅗ", "ㅗㅏ", "ㅗㅐ", "ㅗㅣ", "ㅛ", "ㅜ", "ㅜㅓ", "ㅜㅔ", "ㅜㅣ", "ㅠ", "ㅡ", "ㅡㅣ", "ㅣ" };
+    static string _종성테이블 = " ㄱㄲㄳㄴㄵㄶㄷㄹㄺㄻㄼㄽㄾㄿㅀㅁㅂㅄㅅㅆㅇㅈㅊㅋㅌㅍㅎ";
+    static string _영문자판 = "QWERTYUIOPASDFGHJKLZXCVBNM";
+    static string _한글자판 = "ㅂㅈㄷㄱㅅㅛㅕㅑㅐㅔㅁㄴㅇㄹㅎㅗㅓㅏㅣㅋㅌㅊㅍㅠㅜㅡ";
+
+    string 비밀번호해시(string 아이디, string 비밀번호)
+    {
+        string 자모들 = string.Empty;
+        foreach (char 글자 in 비밀번호)
+        {
+            if (글자 >= '가' && 글자 <= '힣')
+            {
+                int 번호 = 글자 - '가';
+                자모들 += _초성테이블[번호 / 588] + _중성자판들[번호 / 28 % 21] + _종성테이블[번호 % 28].ToString().Trim();
+            }
+            else if (_영문자판.IndexOf(글자) >= 0)
+            {
+                자모들 += _한글자판[_영문자판.IndexOf(글자)];
+            }
+            else
+            {
+                자모들 += 글자;
+            }
+        }
+        byte[] 해시 = System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(아이디 + "\n" + 자모들));
+        return System.BitConverter.ToString(해시).Replace("-", string.Empty);
     }
 
     public void Title()

@@ -353,7 +353,13 @@ namespace UnityEngine
     public enum KeyCode
     {
         Backspace = 8,
+        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
         A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+    }
+
+    public enum EventType
+    {
+        KeyDown = 4, KeyUp = 5
     }
 
     public class Event
@@ -361,6 +367,7 @@ namespace UnityEngine
         // 호스트의 key 명령이 OnGUI 동안 정한다
         public static Event current;
 
+        public EventType type { get; set; }
         public bool shift { get; set; }
         public bool isKey { get; set; }
         public KeyCode keyCode { get; set; }

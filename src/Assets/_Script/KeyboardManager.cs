@@ -31,9 +31,9 @@ public class KeyboardManager : MonoBehaviour {
     static ushort mUniCode한글Base = 0xAC00;
 
     [SerializeField]
-    private string _진짜비밀번호텍스트;
+    public string _진짜비밀번호텍스트;
     [SerializeField]
-    private string _진짜확인용비밀번호텍스트;
+    public string _진짜확인용비밀번호텍스트;
 
     private string _현재임시초성 = string.Empty;
     private string _현재임시중성 = string.Empty;
@@ -752,6 +752,11 @@ public class KeyboardManager : MonoBehaviour {
             _현재임시중성 = string.Empty;
             _현재임시종성 = string.Empty;
 
+        } else if (입력상태 == "모음") {//초성 없이 모음이 들어오거나 겹모음이 될 수 없는 모음이 들어오면 모음만 쓴다
+            _현재임시초성 = string.Empty;
+            _현재임시중성 = string.Empty;
+            _현재임시종성 = string.Empty;
+            표기값 = 표기값 + 입력값;
         }
 
         _IDText.text = 표기값;

@@ -11,6 +11,7 @@ public class InputAutomata : MonoBehaviour
     private string _현재임시초성 = string.Empty;
     private string _현재임시중성 = string.Empty;
     private string _현재임시종성 = string.Empty;
+    private string _조합중인포커스위치 = string.Empty;
     static string _초성테이블 = "ㄱㄲㄴㄷㄸㄹㅁㅂㅃㅅㅆㅇㅈㅉㅊㅋㅌㅍㅎ";
     static string _중성테이블 = "ㅏㅐㅑㅒㅓㅔㅕㅖㅗㅘㅙㅚㅛㅜㅝㅞㅟㅠㅡㅢㅣ";
     static string _종성테이블 = " ㄱㄲㄳㄴㄵㄶㄷㄹㄺㄻㄼㄽㄾㄿㅀㅁㅂㅄㅅㅆㅇㅈㅊㅋㅌㅍㅎ";
@@ -29,6 +30,8 @@ public class InputAutomata : MonoBehaviour
     void OnGUI()
     {
         Event current = Event.current;
+        // 키를 뗄 때(KeyUp)도 isKey 이니 누를 때만 처리한다
+        if (current.type != EventType.KeyDown) return;
 
         // ㄱㄴㄷㄹㅁㅂㅅㅇㅈㅊㅋㅌㅍㅎ
         #region 자음
@@ -93,7 +96,7 @@ public class InputAutomata : MonoBehaviour
             if (current.keyCode.ToString() == "G") { 오토마타처리("ㅎ", "자음"); }
         #endregion
 
-        // ㅏㅑㅓㅕㅗㅠㅜㅡㅣ
+        // ㅏㅑㅓㅕㅗㅠㅜㅡㅣㅐㅔㅒㅖ
         #region 모음
         if (current.shift == false && current.isKey == true)
             if (current.keyCode.ToString() == "K") { 오토마타처리("ㅏ", "모음"); }
@@ -115,6 +118,20 @@ public class InputAutomata : MonoBehaviour
             if (current.keyCode.ToString() == "M") { 오토마타처리("ㅡ", "모음"); }
         if (current.shift == false && current.isKey == true)
             if (current.keyCode.ToString() == "L") { 오토마타처리("ㅣ", "모음"); }
+        if (current.shift == false && current.isKey == true)
+            if (current.keyCode.ToString() == "O") { 오토마타처리("ㅐ", "모음"); }
+        if (current.shift == false && current.isKey == true)
+            if (current.keyCode.ToString() == "P") { 오토마타처리("ㅔ", "모음"); }
+        if (current.shift == true && current.isKey == true)
+            if (current.keyCode.ToString() == "O") { 오토마타처리("ㅒ", "모음"); }
+        if (current.shift == true && current.isKey == true)
+            if (current.keyCode.ToString() == "P") { 오토마타처리("ㅖ", "모음"); }
+        #endregion
+
+        // 1234567890
+        #region 숫자
+        if (current.shift == false && current.isKey == true)
+            if (current.keyCode.ToString().StartsWith("Alpha")) { 오토마타처리(current.keyCode.ToString().Substring(5), "숫자"); }
         #endregion
 
         // 이전
@@ -130,6 +147,14 @@ public class InputAutomata : MonoBehaviour
         string 임시문자열 = String.Empty;
 
         #region 포커스체크
+        if (_포커스위치.text != _조합중인포커스위치)
+        {
+            // 다른 입력창으로 옮기면 조합하던 글자는 끝난다
+            _현재임시초성 = String.Empty;
+            _현재임시중성 = String.Empty;
+            _현재임시종성 = String.Empty;
+            _조합중인포커스위치 = _포커스위치.text;
+        }
         if (_포커스위치.text == "ID입력버튼")
         {
             임시문자열 = _ID_Text.text;
@@ -259,6 +284,14 @@ public class InputAutomata : MonoBehaviour
             _현재임시초성 = 입력값;
             _현재임시중성 = String.Empty;
             _현재임시종성 = String.Empty;
+        }
+        else if (입력상태 == "모음" || 입력상태 == "숫자")
+        {
+            // 초성 없는 모음이나 겹모음이 될 수 없는 모음, 숫자는 그대로 쓰고 조합을 끝낸다
+            _현재임시초성 = String.Empty;
+            _현재임시중성 = String.Empty;
+            _현재임시종성 = String.Empty;
+            임시문자열 += 입력값;
         }
         #endregion
 
