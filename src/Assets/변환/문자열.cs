@@ -487,7 +487,7 @@ namespace 변환
 
 
 
-            string text1 = string.Empty;
+            string sentenceStr = string.Empty;
             string nextWord;
             bool isFindedQuote = false;
 
@@ -509,12 +509,12 @@ namespace 변환
 
                 if (word == "\r")
                 {
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//if (word == "\r")
                 else if (word == "\t")
                 {
@@ -524,215 +524,215 @@ namespace 변환
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftDQuote(word) && IsRightDotDQuote(word) && isFindedQuote == false
                 else if (IsLeftSQuote(word) && IsRightDotSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftSQuote(word) && IsRightDotSQuote(word) && isFindedQuote == false
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//IsLeftDQuote(word) && CanMidFindDQuote(word) && !IsRightDot(word)
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//IsLeftSQuote(word) && CanMidFindSQuote(word) && !IsRightDot(word)
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote == false
 
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (!IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//!IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote
                 else if (!IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//!IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote
                 else if (IsRightDotDQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
 
                 else if (IsRightDotDQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
 
                 else if (IsRightDotDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDotDQuote(word) && isFindedQuote
                 else if (IsRightDotSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDotSQuote(word) && isFindedQuote
                 else if (CanFindDQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (CanFindDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//CanFindDQuote(word) && isFindedQuote
                 else if (CanFindSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
 
                 }//IsRightSQuote(word) && isFindedQuote
 
                 else if (IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
-                    text1.Trim();
-                    if (text1 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text1);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text1 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDot(word) && isFindedQuote == false
                 else if (IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 = text1 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else
                 {
-                    if (text1 != string.Empty)
+                    if (sentenceStr != string.Empty)
                     {
-                        text1 += " ";
+                        sentenceStr += " ";
                     }
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text1 += word;
+                    sentenceStr += word;
 
                 }
             }//for (int i = 0; i < words.Count; i++)
 
-            text1.Trim();
-            text1.Replace("I_am.", "I am.");
+            sentenceStr.Trim();
+            sentenceStr.Replace("I_am.", "I am.");
 
-            if (text1 != string.Empty)
+            if (sentenceStr != string.Empty)
             {
-                문장단위의_문자열들.Add(text1);
+                문장단위의_문자열들.Add(sentenceStr);
             }
         }//문장단위의_문자열들로_개행문자나오면문장취급(string 문자열, ref List<string> 문장단위의_문자열들)
 
@@ -785,7 +785,7 @@ namespace 변환
 
 
 
-            string text2 = string.Empty;
+            string sentenceStr = string.Empty;
             string nextWord;
             bool isFindedQuote = false;
 
@@ -807,236 +807,236 @@ namespace 변환
 
                 if (word == "\r")
                 {
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
                     문장단위의_문자열들.Add("\r");
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//if (word == "\r")
                 else if (word == "\t")
                 {
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
                     문장단위의_문자열들.Add("\t");
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//word == "\t"
                 else if (IsLeftDQuote(word) && IsRightDotDQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftDQuote(word) && IsRightDotDQuote(word) && isFindedQuote == false
                 else if (IsLeftSQuote(word) && IsRightDotSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftSQuote(word) && IsRightDotSQuote(word) && isFindedQuote == false
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//IsLeftDQuote(word) && CanMidFindDQuote(word) && !IsRightDot(word)
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//IsLeftSQuote(word) && CanMidFindSQuote(word) && !IsRightDot(word)
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote == false
 
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (!IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//!IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote
                 else if (!IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//!IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote
                 else if (IsRightDotDQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
 
                 else if (IsRightDotDQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
 
                 else if (IsRightDotDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDotDQuote(word) && isFindedQuote
                 else if (IsRightDotSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDotSQuote(word) && isFindedQuote
                 else if (CanFindDQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (CanFindDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//CanFindDQuote(word) && isFindedQuote
                 else if (CanFindSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }//IsRightSQuote(word) && isFindedQuote
 
                 else if (IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
-                    text2.Trim();
-                    if (text2 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text2);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text2 = string.Empty;
+                    sentenceStr = string.Empty;
                 }//IsRightDot(word) && isFindedQuote == false
                 else if (IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 = text2 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else
                 {
-                    if (text2 != string.Empty)
+                    if (sentenceStr != string.Empty)
                     {
-                        text2 += " ";
+                        sentenceStr += " ";
                     }
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text2 += word;
+                    sentenceStr += word;
                 }
 
             }//for (int i = 0; i < words.Count; i++)
 
-            text2.Trim();
-            text2.Replace("I_am.", "I am.");
+            sentenceStr.Trim();
+            sentenceStr.Replace("I_am.", "I am.");
 
-            if (text2 != string.Empty)
+            if (sentenceStr != string.Empty)
             {
-                문장단위의_문자열들.Add(text2);
+                문장단위의_문자열들.Add(sentenceStr);
             }
         }//문장단위의_문자열들로_탭과개행문자살림(string 문자열, ref List<string> 문장단위의_문자열들)
 
@@ -1045,7 +1045,7 @@ namespace 변환
             문장단위의_문자열들.Clear();
 
             List<string> words = new List<string>();
-            string text3 = string.Empty;
+            string sentenceStr = string.Empty;
             string nextWord;
             bool isFindedQuote = false;
 
@@ -1073,209 +1073,209 @@ namespace 변환
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftSQuote(word) && IsRightDotSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && !IsRightDot(word))
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (!IsLeftDQuote(word) && CanMidFindDQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (!IsLeftSQuote(word) && CanMidFindSQuote(word) && IsRightDot(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsRightDotDQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 하고라고_확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotDQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote && 알파벳소문자여부확인(nextWord))
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDotDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsRightDotSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (CanFindDQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (CanFindDQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (CanFindSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote == false)
                 {
                     isFindedQuote = true;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsLeftSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightSQuote(word) && isFindedQuote)
                 {
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else if (IsRightDot(word) && isFindedQuote == false)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
-                    text3.Trim();
-                    if (text3 != string.Empty)
+                    sentenceStr = sentenceStr + " " + word;
+                    sentenceStr.Trim();
+                    if (sentenceStr != string.Empty)
                     {
-                        문장단위의_문자열들.Add(text3);
+                        문장단위의_문자열들.Add(sentenceStr);
                     }
-                    text3 = string.Empty;
+                    sentenceStr = string.Empty;
                 }
                 else if (IsRightDot(word) && isFindedQuote)
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 = text3 + " " + word;
+                    sentenceStr = sentenceStr + " " + word;
                 }
                 else
                 {
-                    if (text3 != string.Empty)
+                    if (sentenceStr != string.Empty)
                     {
-                        text3 += " ";
+                        sentenceStr += " ";
                     }
                     문장단위_문자열만들기_후처리(ref word, nextWord);
-                    text3 += word;
+                    sentenceStr += word;
                 }
             }//for (int i = 0; i < words.Count; i++)
 
-            text3.Trim();
-            text3.Replace("I_am.", "I am.");
+            sentenceStr.Trim();
+            sentenceStr.Replace("I_am.", "I am.");
 
-            if (text3 != string.Empty)
+            if (sentenceStr != string.Empty)
             {
-                문장단위의_문자열들.Add(text3);
+                문장단위의_문자열들.Add(sentenceStr);
             }
         }//문장단위의_문자열들로(string 문자열, ref List<string> 문장단위의_문자열들)
 

@@ -70,8 +70,8 @@ public class GM_WordTest : MonoBehaviour
 			텍스트파일.문자열들로(_사용자정보_저장경로, ref _사용자파일_문자열들);
 			string 수행되는문자열 = string.Empty;
 
-			bool 수행중치 = false;
-			bool 수행완료치 = false;
+			bool 단어목록시작됨 = false;
+			bool 단어목록끝남 = false;
 			// 저장된 소지금
 			for (int i = 0; i < _사용자파일_문자열들.Count; i++)
 			{
@@ -81,8 +81,8 @@ public class GM_WordTest : MonoBehaviour
 				{
 					if (수행되는문자열.IndexOf("<gold>") < 수행되는문자열.IndexOf("</gold>"))
 					{
-						string 몰드임시 = 수행되는문자열.Substring(수행되는문자열.IndexOf("<gold>") + 6, 수행되는문자열.IndexOf("</gold>") - 수행되는문자열.IndexOf("<gold>") - 6);
-						문자열.Double1000배열로(몰드임시, ref _골드_수치배열);
+						string 골드임시 = 수행되는문자열.Substring(수행되는문자열.IndexOf("<gold>") + 6, 수행되는문자열.IndexOf("</gold>") - 수행되는문자열.IndexOf("<gold>") - 6);
+						문자열.Double1000배열로(골드임시, ref _골드_수치배열);
 						_골드_텍스트.text = Double1000배열.문자열로(_골드_수치배열) + " gold";
 					}
 				}
@@ -90,29 +90,29 @@ public class GM_WordTest : MonoBehaviour
 				{
 					if (수행되는문자열.IndexOf("<bonus>") < 수행되는문자열.IndexOf("</bonus>"))
 					{
-						string 비임시 = 수행되는문자열.Substring(수행되는문자열.IndexOf("<bonus>") + 7, 수행되는문자열.IndexOf("</bonus>") - 수행되는문자열.IndexOf("<bonus>") - 7);
-						문자열.Double1000배열로(비임시, ref _계속맞춤보너스배열);
+						string 보너스임시 = 수행되는문자열.Substring(수행되는문자열.IndexOf("<bonus>") + 7, 수행되는문자열.IndexOf("</bonus>") - 수행되는문자열.IndexOf("<bonus>") - 7);
+						문자열.Double1000배열로(보너스임시, ref _계속맞춤보너스배열);
 					}
 				}
 				else if (수행되는문자열.Contains("<word>"))
 				{
-					수행중치 = true;
+					단어목록시작됨 = true;
 				}
 				else if (수행되는문자열.Contains("</word>"))
 				{
-					수행완료치 = true;
+					단어목록끝남 = true;
 				}
-				else if (수행중치 == false || 수행완료치 == true)
+				else if (단어목록시작됨 == false || 단어목록끝남 == true)
 				{
 					_단어제외한_사용자파일문자열들.Add(수행되는문자열);
 				}
-				else if (수행중치 == true && 수행완료치 == false)
+				else if (단어목록시작됨 == true && 단어목록끝남 == false)
 				{
 					_질문할_단어목록들.Add(수행되는문자열);
 				}
 			}
 
-			if (!수행중치)
+			if (!단어목록시작됨)
 			{
 				_사용자파일_문자열들.Add("<gold>" + Double1000배열.문자열로(_골드_수치배열) + "</gold>");
 				_사용자파일_문자열들.Add("<bonus>" + Double1000배열.문자열로(_계속맞춤보너스배열) + "</bonus>");
@@ -381,25 +381,25 @@ public class GM_WordTest : MonoBehaviour
 	}
 	string 보기띄어쓰기처리(string 원래보기)
 	{
-		string 스트링제로에필수로시작되는보기 = string.Empty;
-		List<string> 현재바뀌어지는보기어절들들 = new List<string>();
-		문자열.어절들로(원래보기, ref 현재바뀌어지는보기어절들들);
+		string 띄어쓴보기 = string.Empty;
+		List<string> 보기어절들 = new List<string>();
+		문자열.어절들로(원래보기, ref 보기어절들);
 
-		for (int i = 0; i < 현재바뀌어지는보기어절들들.Count; i++)
+		for (int i = 0; i < 보기어절들.Count; i++)
 		{
-			string 보기어절 = 현재바뀌어지는보기어절들들[i];
+			string 보기어절 = 보기어절들[i];
 			if (보기어절.Contains("n.") || 보기어절.Contains("vi.") || 보기어절.Contains("vt.") || 보기어절.Contains("a.") || 보기어절.Contains("ad.") || 보기어절.Contains("prep.") || 보기어절.Contains("conj.") || 보기어절.Contains("int."))
 			{
-				스트링제로에필수로시작되는보기 += "\n" + 보기어절;
+				띄어쓴보기 += "\n" + 보기어절;
 			}
 			else
 			{
-				스트링제로에필수로시작되는보기 += " " + 보기어절;
+				띄어쓴보기 += " " + 보기어절;
 			}
 		}
 
-		스트링제로에필수로시작되는보기 = 스트링제로에필수로시작되는보기.Trim();
-		return 스트링제로에필수로시작되는보기;
+		띄어쓴보기 = 띄어쓴보기.Trim();
+		return 띄어쓴보기;
 	}
 	void 질문단어에서_정오답보기추출(string 질문단어, ref string 정답보기, ref string 오답보기)
 	{

@@ -11,10 +11,10 @@ public class Pi_Mover : MonoBehaviour
 
 	void FixedUpdate()
 	{
-		float KickTho = Input.GetAxis("Vertical");
-		float KickCo = Input.GetAxis("Horizontal");
+		float KickVertical = Input.GetAxis("Vertical");
+		float KickHorizontal = Input.GetAxis("Horizontal");
 
-		rb_Pi.AddForce(10 * KickTho, 0, 10 * KickCo);
+		rb_Pi.AddForce(10 * KickVertical, 0, 10 * KickHorizontal);
 	}
 
 	void Update()
