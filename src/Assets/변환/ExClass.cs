@@ -1003,8 +1003,7 @@ namespace 변환
 			if (문자열.Length < 길이)
 			{ 길이 = 문자열.Length; }
 
-			string 잘라낸문자열 = 문자열.Substring(0, 길이);
-			return 잘라낸문자열;
+			return 문자열.Substring(0, 길이);
 		}
 
 		public static string 첫번째어절(this string 문자열)

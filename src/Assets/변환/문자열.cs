@@ -4715,8 +4715,7 @@ namespace 변환
             {
                 길이 = 문자열.Length;
             }
-            string returnStr = 문자열.Substring(0, 길이);
-            return returnStr;
+            return 문자열.Substring(0, 길이);
         }
 
         public static string Right(string 문자열, int 길이)
@@ -4730,8 +4729,7 @@ namespace 변환
             {
                 길이 = 문자열.Length;
             }
-            string returnStr = 문자열.Substring(문자열.Length - 길이, 길이);
-            return returnStr;
+            return 문자열.Substring(문자열.Length - 길이, 길이);
         }
 
         public static string Mid(string 문자열, int 시작위치, int 길이)
@@ -4744,8 +4742,7 @@ namespace 변환
             {
                 return string.Empty;
             }
-            string returnStr = 문자열.Substring(시작위치, 길이);
-            return returnStr;
+            return 문자열.Substring(시작위치, 길이);
         }
         public static string Mid(string 문자열, int 시작위치)
         {
@@ -4757,8 +4754,7 @@ namespace 변환
             {
                 return string.Empty;
             }
-            string returnStr = 문자열.Substring(시작위치);
-            return returnStr;
+            return 문자열.Substring(시작위치);
         }
 
         public static bool 문자가한글인지여부(char c)

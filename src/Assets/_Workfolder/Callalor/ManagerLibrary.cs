@@ -105,13 +105,12 @@ public class ManagerLibrary : MonoBehaviour
 
     void 책목록세팅()
     {
-        string 입력웹페이지결과값 = _웹페이지결과값;
         Debug.Log("1");
 
-        if (입력웹페이지결과값 != null)
+        if (_웹페이지결과값 != null)
         {
             List<string> 웹각줄값들 = new List<string>();
-            변환.문자열.개행문자로_구분한_문자열들로(입력웹페이지결과값, ref 웹각줄값들);
+            변환.문자열.개행문자로_구분한_문자열들로(_웹페이지결과값, ref 웹각줄값들);
             Debug.Log("여기?");
 
             for (int i = 0; i < 웹각줄값들.Count; i++)
