@@ -880,7 +880,6 @@ public class TextBookSceneManager : MonoBehaviour
 
     public void 프로그램종료()
     {
-        System.Diagnostics.Process prrocess = System.Diagnostics.Process.GetCurrentProcess();
-        prrocess.Kill();
+        System.Diagnostics.Process.GetCurrentProcess().Kill();
     }
 }

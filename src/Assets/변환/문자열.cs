@@ -4167,9 +4167,7 @@ namespace 변환
                 return string.Empty;
             }
 
-            string simple3 = T태그내용(cake);
-            simple3 = T태그의별표해설없애기(simple3);
-            return simple3;
+            return T태그의별표해설없애기(T태그내용(cake));
 
         }
 
