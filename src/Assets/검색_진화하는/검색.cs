@@ -385,14 +385,14 @@ namespace 검색_진화하는
 
                 List<int> 위치들 = new List<int>();
 
-                int 철폐 = ret.IndexOf("|");
+                int 구분자 = ret.IndexOf("|");
 
-                if (철폐 == -1)
+                if (구분자 == -1)
                 {
-                    철폐 = 1000;
+                    구분자 = 1000;
                 }
 
-                위치들.Add(철폐);
+                위치들.Add(구분자);
 
                 int 숙어 = ret.IndexOf("'");
 
@@ -412,14 +412,14 @@ namespace 검색_진화하는
 
                 위치들.Add(명사);
 
-                int 동명사 = ret.IndexOf("v.");
+                int 동사 = ret.IndexOf("v.");
 
-                if (동명사 == -1)
+                if (동사 == -1)
                 {
-                    동명사 = 1000;
+                    동사 = 1000;
                 }
 
-                위치들.Add(동명사);
+                위치들.Add(동사);
 
                 int 자동사 = ret.IndexOf("vi.");
 
