@@ -4167,7 +4167,7 @@ namespace 변환
                 return string.Empty;
             }
 
-            return T태그의별표해설없애기(T태그내용(cake));
+            return T태그내용_별표없는(cake);
 
         }
 
