@@ -46,6 +46,23 @@ static class 도우미
         return 객체(이름).GetComponent<Text>().text;
     }
 
+    // 할 일을 하는 동안 콘솔에 찍힌 것 (유니티 콘솔의 Debug.Log, 호스트의 알림)
+    public static string 찍힌것(Action 할일)
+    {
+        StringWriter 기록 = new StringWriter();
+        TextWriter 원래 = Console.Out;
+        Console.SetOut(기록);
+        try
+        {
+            할일();
+        }
+        finally
+        {
+            Console.SetOut(원래);
+        }
+        return 기록.ToString();
+    }
+
     // 프로세스를 끝내는 스크립트는 호스트를 자식 프로세스로 돌려 명령을 친다
     public static string 자식호스트(string 폴더, params string[] 명령들)
     {

@@ -19,6 +19,18 @@ public class 씬호스트Tests
         Assert.NotNull(도우미.객체("Keyboard"));
     }
 
+    [Fact]
+    public void set이_없는_객체를_가리키면_알리고_호스트는_계속한다()
+    {
+        씬호스트 호스트 = 도우미.호스트();
+
+        string 출력 = 도우미.찍힌것(() => 호스트.명령("set 없는객체 가"));
+
+        Assert.Contains("없는객체", 출력);
+        호스트.명령("press LogIn");
+        Assert.Equal("LogIn", 호스트.현재씬);
+    }
+
     // 스크립트가 프로세스를 끝내므로 호스트를 자식 프로세스로 돌린다
     [Theory]
     [InlineData("Title", "press 프로그램종료", "ISS")]

@@ -82,7 +82,9 @@ public partial class 씬호스트
                 Event.current = null;
                 return;
             case "set":
-                GameObject.all.Find(객체 => 객체.name == 낱말[1] && 객체.GetComponent<Text>() != null).GetComponent<Text>().text = 낱말.Length > 2 ? 낱말[2] : string.Empty;
+                GameObject 글객체 = GameObject.all.Find(객체 => 객체.name == 낱말[1] && 객체.GetComponent<Text>() != null);
+                if (글객체 != null) 글객체.GetComponent<Text>().text = 낱말.Length > 2 ? 낱말[2] : string.Empty;
+                else Console.WriteLine("글을 쓸 객체가 없습니다: " + 낱말[1]);
                 프레임();
                 return;
             case "axis":
