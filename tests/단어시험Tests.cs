@@ -99,6 +99,19 @@ public class 단어시험Tests
     }
 
     [Fact]
+    public void 다_맞힌_단어목록이면_묻지_않고_눌러도_골드는_그대로다()
+    {
+        string 폴더 = 도우미.플레이어폴더();
+        string[] 다맞힌nf = { "<gold>3</gold>", "<bonus>2</bonus>", "<word>", "1)apple(1520)", "2)run(1210)", "</word>" };
+        씬호스트 호스트 = WordTest(폴더, 다맞힌nf);
+
+        호스트.명령("press 야바위_원_누름");
+
+        Assert.Equal("3 gold", 도우미.글("골드"));
+        Assert.Equal(다맞힌nf, nf(폴더));
+    }
+
+    [Fact]
     public void 골드와_보너스는_12자리를_넘어도_올림이_맞게_저장되고_되읽혀_자란다()
     {
         string 폴더 = 도우미.플레이어폴더();

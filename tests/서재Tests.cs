@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -46,20 +44,26 @@ public class 서재Tests
     public void 사이트가_꺼져_있으면_오류를_남기고_제목은_없다()
     {
         씬호스트 호스트 = 도우미.호스트();
-        StringWriter 기록 = new StringWriter();
-        TextWriter 원래 = Console.Out;
-        Console.SetOut(기록);
-        try
+
+        string 기록 = 도우미.찍힌것(() => 호스트.명령("scene library"));
+
+        Assert.Contains("Connection refused", 기록);
+        Assert.Equal(string.Empty, 도우미.글("도서01_제목"));
+    }
+
+    [Fact]
+    public void 사이트에_없는_책이면_HTTP_오류를_남기고_단원은_없다()
+    {
+        씬호스트 호스트 = 도우미.호스트();
+        PlayerPrefs.SetString("도서웹주소", "http://booklist.example/books/없는책.html");
+        string 기록;
+        using (new 책목록서버())
         {
-            호스트.명령("scene library");
-        }
-        finally
-        {
-            Console.SetOut(원래);
+            기록 = 도우미.찍힌것(() => 호스트.명령("scene TextBook"));
         }
 
-        Assert.Contains("Connection refused", 기록.ToString());
-        Assert.Equal(string.Empty, 도우미.글("도서01_제목"));
+        Assert.Contains("HTTP/1.1 404 Not Found", 기록);
+        Assert.Equal(string.Empty, 도우미.글("단원1Text"));
     }
 
     [Theory]
@@ -99,6 +103,10 @@ public class 서재Tests
         Assert.Equal("(420, 0, 0)", 도우미.객체("본문").transform.position.ToString());
         Assert.Equal("(0, 0, 0)", 도우미.객체("예상문제1_1").transform.position.ToString());
         Assert.Equal("(0, -100, 0)", 도우미.객체("예상문제2_1").transform.position.ToString());
+
+        호스트.명령("click 지문3");                                       // 지문이 없는 자리
+        Assert.Equal("Spring comes after winter. The days grow longer.", 도우미.글("본문Text"));
+        Assert.Equal("(420, 0, 0)", 도우미.객체("본문").transform.position.ToString());
 
         호스트.명령("click Back");
         Assert.Equal("library", 호스트.현재씬);

@@ -29,15 +29,17 @@ public class 장식Tests
     }
 
     [Fact]
-    public void 오벤의_대사는_판도라상자를_숨겼다가_아홉째_대사부터_보인다()
+    public void 오벤의_대사는_판도라상자를_숨겼다가_열어달라는_대사부터_보인다()
     {
         씬호스트 호스트 = 씬("AstronautSelectionProgram");
         Assert.False(도우미.객체("판도라상자").activeSelf);
 
-        for (int i = 0; i < 8; i++) 호스트.명령("press 버튼클릭");
+        for (int i = 0; i < 9; i++) 호스트.명령("press 버튼클릭");
+        Assert.Equal("...save all these creatures.", 도우미.글("자막"));
         Assert.False(도우미.객체("판도라상자").activeSelf);
         호스트.명령("press 버튼클릭");
 
+        Assert.Equal("이제 판도라의 상자를 열어주세요!", 도우미.글("자막"));
         Assert.True(도우미.객체("판도라상자").activeSelf);
     }
 
@@ -90,7 +92,7 @@ public class 장식Tests
         Assert.Equal(new[] { 0.1f, 0.2f, 0.3f, 0.4f, 0.5f, 0.4f, 0.3f, 0.2f, 0.1f, 0.1f }, 밝기들);
 
         호스트 = 씬("AstronautSelectionProgram");
-        for (int i = 0; i < 9; i++) 호스트.명령("press 버튼클릭");
+        for (int i = 0; i < 10; i++) 호스트.명령("press 버튼클릭");
         for (int i = 0; i < 10; i++)
         {
             if (i > 0) 호스트.명령("frames 1");

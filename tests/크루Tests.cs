@@ -65,6 +65,7 @@ public class 크루Tests
     [InlineData("ㄱ", "ㄱ입력 ㅏ입력 지우기입력")]                      // 지우기: 모음을 떼어낸다
     [InlineData("", "ㄱ입력 ㅏ입력 ㄴ입력 ㄴ입력 지우기입력 지우기입력")]  // 지우기: 초성을 지우고, 다음은 글자째
     [InlineData("ㅏ가ㅓ1ㅣ", "ㅏ입력 ㄱ입력 ㅏ입력 ㅓ입력 N1입력 ㅣ입력")]  // 초성 없는 모음, 겹모음이 될 수 없는 모음
+    [InlineData("IDK", "한영입력 ㅑ입력 ㅇ입력 ㅏ입력")]               // 영문으로 쓴 ID 는 자리표시가 아니다
     public void NewCrew_한글_오토마타(string 결과, string 버튼들)
     {
         씬호스트 호스트 = NewCrew();

@@ -74,7 +74,7 @@ public class Sub_oben : MonoBehaviour {
     {
         _현재대사번호++;
 
-        if (_현재대사번호 >= 9)
+        if (_현재대사번호 >= 10)
         {
             _판도라상자.SetActive(true);
         }

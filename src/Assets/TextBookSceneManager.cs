@@ -152,7 +152,7 @@ public class TextBookSceneManager : MonoBehaviour
         UnityWebRequest www = UnityWebRequest.Get(url);
         yield return www.Send();
 
-        if (www.isNetworkError)
+        if (www.isNetworkError || www.isHttpError)
         {
             Debug.Log(www.error);
         }
@@ -192,6 +192,7 @@ public class TextBookSceneManager : MonoBehaviour
                 }
             }
         }
+        www.Dispose();
     }
 
     private void 단원들표시하기()
@@ -859,6 +860,12 @@ public class TextBookSceneManager : MonoBehaviour
 
     public void Q클릭(int i)
     {
+        // 지문이 없는 버튼이면 보여줄 본문도 없다
+        if (_CAKE리스트.Length < i + _문제버튼에서_맨왼쪽에_보여줄_버튼에_들어갈_번호차례)
+        {
+            return;
+        }
+
         // 본문내용 숨기기
         _본문Text.text = string.Empty;
 

@@ -14,7 +14,7 @@ namespace UnityEngine.Networking
     {
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         readonly string _주소;
 
@@ -25,6 +25,7 @@ namespace UnityEngine.Networking
         }
 
         public bool isNetworkError { get; private set; }
+        public bool isHttpError { get; private set; }
         public string error { get; private set; }
         public DownloadHandler downloadHandler { get; private set; }
 
@@ -41,7 +42,8 @@ namespace UnityEngine.Networking
                 using (HttpResponseMessage 응답 = 클라이언트.GetAsync(_주소).Result)
                 {
                     downloadHandler.text = 응답.Content.ReadAsStringAsync().Result;
-                    if (!응답.IsSuccessStatusCode) error = "HTTP/1.1 " + (int)응답.StatusCode + " " + 응답.ReasonPhrase;
+                    isHttpError = !응답.IsSuccessStatusCode;
+                    if (isHttpError) error = "HTTP/1.1 " + (int)응답.StatusCode + " " + 응답.ReasonPhrase;
                 }
             }
             catch (Exception 예외)
@@ -55,6 +57,11 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation Send()
         {
             return SendWebRequest();
+        }
+
+        // 응답은 SendWebRequest 안에서 이미 닫혔다
+        public void Dispose()
+        {
         }
     }
 }

@@ -38,6 +38,7 @@ public class KeyboardManager : MonoBehaviour {
     private string _현재임시초성 = string.Empty;
     private string _현재임시중성 = string.Empty;
     private string _현재임시종성 = string.Empty;
+    private bool _ID입력시작됨;
 
 
     void Start() {
@@ -486,9 +487,10 @@ public class KeyboardManager : MonoBehaviour {
         표기값= _IDText.text;
 
 
-        if (표기값=="ID") {
+        if (표기값=="ID" && !_ID입력시작됨) {//처음의 ID 는 자리표시, 그 뒤로는 입력한 글자
             표기값=string.Empty;
         }
+        _ID입력시작됨 = true;
 
         if (입력값 == "이전으로") {
             //현재 모인 글자를 현재 입력에 따라 조합.

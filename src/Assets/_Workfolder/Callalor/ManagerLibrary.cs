@@ -75,7 +75,7 @@ public class ManagerLibrary : MonoBehaviour
         UnityWebRequest www = UnityWebRequest.Get(url);
         yield return www.SendWebRequest();
 
-        if (www.isNetworkError)
+        if (www.isNetworkError || www.isHttpError)
         {
             Debug.Log(www.error);
         }
@@ -101,6 +101,7 @@ public class ManagerLibrary : MonoBehaviour
                 _웹페이지결과값 = string.Empty;
             }
         }
+        www.Dispose();
     }
 
     void 책목록세팅()

@@ -218,7 +218,7 @@ public class GM_WordTest : MonoBehaviour
 	}
 	void 야바위처리(bool 정답여부)
 	{
-		if (_테스트중인번호 < _질문할_단어목록들.Count)
+		if (_테스트중인번호 >= 0 && _테스트중인번호 < _질문할_단어목록들.Count)
 		{
 			// 테스트중인경우
 			if (_테스트중 == true)
