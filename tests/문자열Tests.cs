@@ -38,5 +38,37 @@ public class 문자열Tests
         변환.문자열.문장단위의_문자열들로(본문, ref 문장들);
         Assert.Equal(2, 문장들.Count);
         Assert.Equal(본문, 변환.문자열들.단락으로(문장들));
+        변환.문자열.문장단위의_문자열들로("Hi. He ran.", ref 문장들);
+        Assert.Equal(new List<string> { "Hi.", "He ran." }, 문장들);          // 한 낱말 문장도 앞에 빈칸이 없다
+    }
+
+    [Fact]
+    public void 닫히지_않은_CAKE는_글_끝까지_하나로_읽는다()
+    {
+        List<string> CAKE들 = new List<string>();
+
+        변환.문자열.CAKE들로("<HEAD></HEAD>\n<CAKE><T>a</T>", ref CAKE들);
+
+        Assert.Equal(new List<string> { "<CAKE><T>a</T>" }, CAKE들);
+    }
+
+    [Fact]
+    public void 글을_너비와_길이에_맞춰_자른다()
+    {
+        Assert.Equal("ab", 변환.ExClass.너비("abc", 14));                     // a 6, b 8, c 6 픽셀
+        Assert.Equal("abcd\r\nefgh\r\nij", 변환.문자열.적정길이에서줄바꿈한문자열로("abcdefghij", 4));
+    }
+
+    // 문제와 해설은 번호부터 다음 번호 앞까지, 영어로 시작하면 [ ] 뒤의 지시문을 번호 뒤에 붙인다
+    [Theory]
+    [InlineData("[1~2] 다음 글을 읽고 물음에 답하시오.\r\n1. It costs 11.5 dollars.\r\n2. Next.", 1, "1. 다음 글을 읽고 물음에 답하시오.\r\n It costs 11.5 dollars.\r\n")]   // 11.5 의 1. 은 그대로
+    [InlineData("\r\n[2점] 배점\r\n1. 문제 하나\r\n2. 문제 둘", 1, "1. 문제 하나\r\n")]                           // 다음 번호의 [ 가 앞에 있으면
+    [InlineData("다음 글을 읽고 물음에 답하시오.\r\n1. The sun rose.\r\n2. Next.", 1, "1. The sun rose.\r\n")]     // ] 가 없으면 지시문도 없다
+    [InlineData("29. 어법 [3점]\r\n30. 어휘 [3점]\r\n[31~32] 다음 글을 읽고 답하시오.\r\n31. [A] The sun rose.\r\n32. Next.", 31,
+        "31. 다음 글을 읽고 답하시오.\r\n [A] The sun rose.\r\n")]                                               // 앞의 [3점] 표시
+    public void 문제와_해설을_번호로_잘라낸다(string 문서, int 번호, string 기대)
+    {
+        Assert.Equal(기대, 변환.ExClass.문제추출(문서, 번호));
+        Assert.Equal(기대, 변환.ExClass.해설추출(문서, 번호));
     }
 }

@@ -42,6 +42,8 @@ namespace 변환
                     returnValue += str;
                     count = streamReader.Read(cBuffer, 0, 256);
                 }
+                streamReader.Close();
+                webResponse.Close();
 
                 returnValue = returnValue.Replace("<meta content='내용시작", string.Empty);
                 returnValue = returnValue.Replace("내용끝'", string.Empty);
@@ -509,7 +511,7 @@ namespace 변환
 
                 if (word == "\r")
                 {
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -525,7 +527,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -537,7 +539,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -558,7 +560,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -569,7 +571,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -592,7 +594,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -604,7 +606,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -642,7 +644,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -654,7 +656,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -703,7 +705,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -727,7 +729,7 @@ namespace 변환
                 }
             }//for (int i = 0; i < words.Count; i++)
 
-            sentenceStr.Trim();
+            sentenceStr = sentenceStr.Trim();
             sentenceStr.Replace("I_am.", "I am.");
 
             if (sentenceStr != string.Empty)
@@ -807,7 +809,7 @@ namespace 변환
 
                 if (word == "\r")
                 {
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -817,7 +819,7 @@ namespace 변환
                 }//if (word == "\r")
                 else if (word == "\t")
                 {
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -830,7 +832,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -842,7 +844,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -863,7 +865,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -874,7 +876,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -897,7 +899,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -909,7 +911,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -947,7 +949,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -959,7 +961,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1007,7 +1009,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1031,7 +1033,7 @@ namespace 변환
 
             }//for (int i = 0; i < words.Count; i++)
 
-            sentenceStr.Trim();
+            sentenceStr = sentenceStr.Trim();
             sentenceStr.Replace("I_am.", "I am.");
 
             if (sentenceStr != string.Empty)
@@ -1074,7 +1076,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1086,7 +1088,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1107,7 +1109,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1118,7 +1120,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1140,7 +1142,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1152,7 +1154,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1188,7 +1190,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1200,7 +1202,7 @@ namespace 변환
                     isFindedQuote = false;
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1247,7 +1249,7 @@ namespace 변환
                 {
                     문장단위_문자열만들기_후처리(ref word, nextWord);
                     sentenceStr = sentenceStr + " " + word;
-                    sentenceStr.Trim();
+                    sentenceStr = sentenceStr.Trim();
                     if (sentenceStr != string.Empty)
                     {
                         문장단위의_문자열들.Add(sentenceStr);
@@ -1270,7 +1272,7 @@ namespace 변환
                 }
             }//for (int i = 0; i < words.Count; i++)
 
-            sentenceStr.Trim();
+            sentenceStr = sentenceStr.Trim();
             sentenceStr.Replace("I_am.", "I am.");
 
             if (sentenceStr != string.Empty)
@@ -2748,6 +2750,10 @@ namespace 변환
                 if (pos3 != -1 && pos3 < pos2)
                 {
                     pos2 = 문자열.IndexOf("</CAKE>", pos4 + 1) + 7;
+                }
+                if (pos2 == 6)//</CAKE>가 없으면(-1 + 7) 끝까지
+                {
+                    pos2 = 문자열.Length;
                 }
                 line = Substring강력(문자열, pos1, pos2 - pos1);
                 CAKE들.Add(line);
@@ -4544,6 +4550,7 @@ namespace 변환
                 else
                 {
                     returnValue += 문자열.Substring(0, 적정길이);
+                    returnValue += "\r\n";
                     문자열 = 문자열.Substring(적정길이);
                 }
             }
