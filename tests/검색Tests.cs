@@ -68,6 +68,18 @@ public class 검색Tests
     }
 
     [Fact]
+    public void to부정사를_쓰는_동사는_바른_변화형으로_안다()
+    {
+        검색 검색 = new 검색(사전폴더());
+
+        Assert.True(검색.목적어를to부정사를쓰는동사인지확인("planned"));
+        Assert.True(검색.목적어를to부정사를쓰는동사인지확인("planning"));
+        Assert.True(검색.To부정사목적어로하는5형식동사인지확인("drove"));
+        Assert.True(검색.To부정사목적어로하는5형식동사인지확인("teaches"));
+        Assert.True(검색.To부정사목적어로하는5형식동사인지확인("challenging"));
+    }
+
+    [Fact]
     public void 오답_세개는_정답_길이에_가까운_잘못된보기부터()
     {
         검색 검색 = new 검색(사전폴더());

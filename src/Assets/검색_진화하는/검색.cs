@@ -2693,11 +2693,11 @@ namespace 검색_진화하는
             {
                 return true;
             }
-            else if (단어 == "planed")
+            else if (단어 == "planned")
             {
                 return true;
             }
-            else if (단어 == "planing")
+            else if (단어 == "planning")
             {
                 return true;
             }
@@ -3843,7 +3843,7 @@ namespace 검색_진화하는
             {
                 return true;
             }
-            else if (단어 == "drived")
+            else if (단어 == "drove")
             {
                 return true;
             }
@@ -4247,7 +4247,7 @@ namespace 검색_진화하는
             {
                 return true;
             }
-            else if (단어 == "teachs")
+            else if (단어 == "teaches")
             {
                 return true;
             }
@@ -4311,7 +4311,7 @@ namespace 검색_진화하는
             {
                 return true;
             }
-            else if (단어 == "challengeing")
+            else if (단어 == "challenging")
             {
                 return true;
             }
